@@ -1,0 +1,6 @@
+namespace JalvoNix.Office.Data
+{
+    public enum FunctionType
+    {
+    }
+}
